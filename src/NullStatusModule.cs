@@ -1,7 +1,6 @@
 using UnityEngine;
 using Tomato.Modularity;
 using Tomato;
-using Tomato.Services;
 using Newtonsoft.Json;
 using UICommon;
 

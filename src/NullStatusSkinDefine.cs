@@ -1,0 +1,6 @@
+namespace NullStatusControl;
+
+public class NullStatusSkinDefine
+{
+    public string Icon { get; set; }
+}
